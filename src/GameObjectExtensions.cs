@@ -21,12 +21,12 @@ public static class GameObjectExtensions
 	}
 	
 	/// <summary>
-	/// This is true whenever at least one tween is attached, the same condition as iTweenActive.
+	/// This is true only when more than one tween is attached.
 	/// </summary>
 	public static bool MultipleiTweensActive(this GameObject gameObject)
 	{
 		iTween[] tweens = gameObject.GetComponents<iTween>();
-		return tweens.Length > 0;
+		return tweens.Length > 1;
 	}
 
 	public static bool Has<T>(this GameObject gameObject) where T : MonoBehaviour

@@ -5,14 +5,13 @@ namespace Irrelevant.Assets.CoverSystem.CoverSystem.Helper.Values
 	public static class ValuesHelper
 	{
 		/// <summary>
-		/// A negative value is flipped to its magnitude rather than clamped to zero, so -3 becomes
-		/// 3.
+		/// A negative value is clamped to zero, so -3 becomes 0.
 		/// </summary>
 		public static void EnsureNotBelowZero(ref float value)
 		{
 			if(value < 0)
 			{
-				value = -value;
+				value = 0;
 			}
 		}
 	}
