@@ -1,13 +1,13 @@
-// A plain stand-in for the Unity engine, which no registry serves: only the members that the
-// scripts and the example call. There are no frames: whoever runs the scripts sends Start and
-// Update and sets Time.deltaTime, and Destroy removes a component at once instead of at the end of
-// the frame. Input reads each axis from the environment variable of its name; Debug and the GUI
-// write to the console.
+// A plain stand-in for the Unity engine, which no registry serves: the members the scripts and the
+// example call. It has no frames: the caller sends Start and Update and sets Time.deltaTime, and
+// Destroy removes at once. Input reads each axis, unsmoothed, from the environment variable of its
+// name; Debug and the GUI write to the console.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using Numerics = System.Numerics;
 
 namespace UnityEngine
@@ -95,8 +95,7 @@ namespace UnityEngine
 		{
 			foreach(Component component in components.ToArray())
 			{
-				MethodInfo method = component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-				method?.Invoke(component, null);
+				component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(component, null);
 			}
 		}
 	}
@@ -156,11 +155,16 @@ namespace UnityEngine
 			Vector3 d = a - b;
 			return MathF.Sqrt(d.x * d.x + d.y * d.y + d.z * d.z);
 		}
+
+		// Leaves out normalized, which would print itself forever.
+		private bool PrintMembers(StringBuilder builder)
+		{
+			builder.Append("x = " + x + ", y = " + y + ", z = " + z);
+			return true;
+		}
 	}
 
-	/// <summary>
-	/// a * b turns by b, then by a, as the engine composes rotations.
-	/// </summary>
+	// a * b turns by b, then by a.
 	public record struct Quaternion(float x, float y, float z, float w)
 	{
 		public static Quaternion identity { get { return new Quaternion(0, 0, 0, 1); } }
@@ -205,9 +209,6 @@ namespace UnityEngine
 		public static float deltaTime;
 	}
 
-	/// <summary>
-	/// The gamepad: no smoothing, so GetAxis reads the same value as GetAxisRaw.
-	/// </summary>
 	public static class Input
 	{
 		public static float GetAxis(string axisName)
@@ -247,9 +248,6 @@ namespace UnityEngine
 		public static Color backgroundColor = Color.white;
 	}
 
-	/// <summary>
-	/// The renderer: a control is drawn as a console line with the colours in force.
-	/// </summary>
 	public static class GUILayout
 	{
 		public static string TextField(string text)

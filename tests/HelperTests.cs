@@ -20,14 +20,8 @@ public class HelperTests
 		TextWriter previous = Console.Out;
 		StringWriter output = new StringWriter();
 		Console.SetOut(output);
-		try
-		{
-			action();
-		}
-		finally
-		{
-			Console.SetOut(previous);
-		}
+		action();
+		Console.SetOut(previous);
 		return output.ToString();
 	}
 
@@ -40,10 +34,9 @@ public class HelperTests
 	[Fact]
 	public void DirectionFromIsUnitAndDirectionFromXZDropsItsHeight()
 	{
-		Vector3 direction = origin.DirectionFrom(new Vector3(0, 3, 4));
-		Assert.Equal(0.6f, direction.y, 5);
-		Assert.Equal(0.8f, direction.z, 5);
-		Assert.Equal(new Vector3(0, 0, direction.z), origin.DirectionFromXZ(new Vector3(0, 3, 4)));
+		Vector3 up = new Vector3(0, 3, 4);
+		Assert.Equal(new Vector3(0, 0.6f, 0.8f), origin.DirectionFrom(up));
+		Assert.Equal(new Vector3(0, 0, 0.8f), origin.DirectionFromXZ(up));
 	}
 
 	[Fact]
@@ -78,14 +71,12 @@ public class HelperTests
 	[Fact]
 	public void DrawGUIErrorMessageDrawsWhiteOnRedAndRestoresTheColours()
 	{
-		Color blue = new Color(0, 0, 1, 1);
-		Color green = new Color(0, 1, 0, 1);
-		GUI.contentColor = blue;
-		GUI.backgroundColor = green;
+		GUI.contentColor = Color.red;
+		GUI.backgroundColor = Color.white;
 		string output = ConsoleOutput(() => EditorGUIHelper.DrawGUIErrorMessage("No cover"));
 		Assert.Contains("No cover (" + Color.white + " on " + Color.red + ")", output);
-		Assert.Equal(blue, GUI.contentColor);
-		Assert.Equal(green, GUI.backgroundColor);
+		Assert.Equal(Color.red, GUI.contentColor);
+		Assert.Equal(Color.white, GUI.backgroundColor);
 	}
 
 	[Fact]
