@@ -29,9 +29,9 @@ namespace Assets.Cover_System.Cover_System.Helper.Vectors
 		/// </summary>
 		public static float DistanceFromXZ(this Vector3 originalVector, Vector3 targetVector)
 		{
-			Vector2 originalXY = new Vector2(originalVector.x, originalVector.z);
-			Vector2 targetXY = new Vector2(targetVector.x, targetVector.z);
-			return Vector2.Distance(originalXY, targetXY);
+			Vector2 originalXZ = new Vector2(originalVector.x, originalVector.z);
+			Vector2 targetXZ = new Vector2(targetVector.x, targetVector.z);
+			return Vector2.Distance(originalXZ, targetXZ);
 		}
 	}
 
